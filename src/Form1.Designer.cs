@@ -146,6 +146,7 @@ namespace WindowsFormsApplication1
             this.webBrowser1.TabIndex = 11;
             this.webBrowser1.Url = new System.Uri("http://www.submit-tool.example/originalsubmit/", System.UriKind.Absolute);
             this.webBrowser1.Visible = false;
+            this.webBrowser1.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webBrowser1_DocumentCompleted);
             // 
             // page
             // 
