@@ -88,12 +88,15 @@ namespace WindowsFormsApplication1
                     request.ContentLength = bs.Length;
                     Stream reqStream = request.GetRequestStream();
                     reqStream.Write(bs, 0, bs.Length);
+                    reqStream.Close();
                     HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                     Stream resStream = response.GetResponseStream();
                     StreamReader sr = new StreamReader(resStream, encoding);
                     string s = sr.ReadToEnd();
                     sr.Close();
                     resStream.Close(); 
+                    // The raw answer is shown at once, so one that is not JSON is still seen.
+                    echo.Text = s;
 
                     //保存操作至XML文档
                     root.SetAttribute("action", api.Text.Trim());
@@ -134,9 +137,9 @@ namespace WindowsFormsApplication1
                 }
                 catch (Exception err)
                 {
-                    // A response that is not JSON is dropped without a message. Other errors are
-                    // shown. Either way, execution continues and the addresses below are still
-                    // logged.
+                    // A response that is not JSON stays in the result box as it is, without a
+                    // message. Other errors are shown. Either way, execution continues and the
+                    // addresses below are still logged.
                     if ("Newtonsoft.Json.JsonReaderException" != err.GetType().ToString())     
                     { 
                         MessageBox.Show(err.Message, "错误");
