@@ -158,13 +158,13 @@ namespace WindowsFormsApplication1
                         XmlElement url = log_xml.CreateElement("url");
                         root.AppendChild(url);
 
-                        XmlElement element1 = log_xml.CreateElement("time");
-                        element1.InnerText = DateTime.Now.ToString();
-                        url.AppendChild(element1);
+                        XmlElement time = log_xml.CreateElement("time");
+                        time.InnerText = DateTime.Now.ToString();
+                        url.AppendChild(time);
 
-                        XmlElement element2 = log_xml.CreateElement("data");
-                        element2.InnerText = rows[i].Trim();
-                        url.AppendChild(element2);
+                        XmlElement data = log_xml.CreateElement("data");
+                        data.InnerText = rows[i].Trim();
+                        url.AppendChild(data);
                     }
                 }
                 log_xml.Save("originsubmit.xml");
