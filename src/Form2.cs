@@ -47,14 +47,11 @@ namespace WindowsFormsApplication1
                     }
                 }
                 r.Close();
-                int ntotal = dic.Count - 1;
                 // Walks the entries from last to first so the newest appear on top.
-                for (int i = ntotal; i > -1; i--)
+                for (int i = dic.Count - 1; i > -1; i--)
                 {
                     var ele = dic.ElementAt(i);
-                    var dicKey = ele.Key;
-                    var dicValue = ele.Value;
-                    log_xml.AppendText("[" + dicKey + "]\n" + dicValue + "\n");//记录带时间节点
+                    log_xml.AppendText("[" + ele.Key + "]\n" + ele.Value + "\n");//记录带时间节点
                 }
                 // Removes the trailing blank lines left by the last entry.
                 log_xml.Text = log_xml.Text.Trim();
@@ -84,8 +81,7 @@ namespace WindowsFormsApplication1
                     // clears only part of it. The outer loop repeats until nothing is left. Root
                     // attributes are kept.
                     XmlNodeList List = doc.SelectSingleNode("urls").ChildNodes;
-                    int count = List.Count;
-                    if (count == 0)
+                    if (List.Count == 0)
                     {
                         break;
                     }
